@@ -1,0 +1,11 @@
+using System;
+
+namespace MyGame.InputStatus
+{
+    public enum PadMode
+    {
+        Single,
+        Dual,
+        Half
+    }
+}
