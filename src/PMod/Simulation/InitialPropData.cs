@@ -1,6 +1,5 @@
 using PMod.Common.DataStructure;
 using PMod.Renderer;
-using PMod.Gameplay.AttractMode;
 using UnityEngine;
 
 

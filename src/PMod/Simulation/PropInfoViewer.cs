@@ -1,5 +1,4 @@
 using PMod.Common.DataStructure;
-using PMod.Logging;
 using PMod.Renderer;
 using System;
 using System.Collections.Generic;
@@ -28,6 +27,7 @@ namespace PMod.Simulation
 
         public PropInfoViewer() : base()
         {
+            textRenderer.AddSource(DrawPropData);
 
         }
 

@@ -1,6 +1,4 @@
 using PMod.Common.DataStructure;
-using PMod.Common.FileFormat;
-using PMod.Gameplay.AttractMode;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,0 +1,9 @@
+namespace PMod.Guide
+{
+    /// <summary>
+    /// One step of a route guide.
+    /// </summary>
+    public struct GuideStep
+    {
+    }
+}

@@ -1,0 +1,4 @@
+using Xunit;
+
+// The game's singletons are process-wide.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
