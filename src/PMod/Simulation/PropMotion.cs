@@ -202,7 +202,7 @@ namespace PMod.Simulation
                 // Each 4-byte entry is one motion ID: two little 16-bit actions.
                 byte[] motionIdActionData = simulationMemory.Read(SimulationValues.MOTION_ID_ACTIONS);
 
-                for (int offset = 0; offset < motionIdActionData.Length - 4; offset += 4)
+                for (int offset = 0; offset <= motionIdActionData.Length - 4; offset += 4)
                 {
                     res.Add(new MotionIDActions
                     {
