@@ -6,7 +6,7 @@ using System;
 
 namespace UnityEngine
 {
-    public enum TextAnchor { UpperLeft, MiddleCenter }
+    public enum TextAnchor { MiddleCenter }
 
     public static class Random
     {

@@ -64,9 +64,5 @@ namespace UnityEngine
 
     public struct Quaternion
     {
-        public float x;
-        public float y;
-        public float z;
-        public float w;
     }
 }
