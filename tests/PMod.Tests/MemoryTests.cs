@@ -31,6 +31,28 @@ namespace PMod.Tests
         }
 
         [Fact]
+        public void PhysicsStopForgetsTheBaseAddressUntilTheNextStart()
+        {
+            var rng = SingletonMonoBehaviour<SimulationRng>.Instance;
+            Game.Write(SCRATCH, new byte[] { 5 });
+            rng.SetSimulationRngValues(new SimulationRngValues { rng1 = 77, rng1Calls = 1, rng2 = 2 });
+
+            Game.Bus.Emit(VOID_EVENT.GAME_PHYSICS_STOP);
+            try
+            {
+                Game.Write(SCRATCH, new byte[] { 6 });
+                Assert.Null(Game.Memory.Read(At(SCRATCH, 1)));
+                Assert.Equal("rng1=4321 (0 calls), rng2=0", rng.GetSimulationRngValues().ToString());
+            }
+            finally
+            {
+                Game.Bus.Emit(VOID_EVENT.GAME_PHYSICS_START);
+            }
+
+            Assert.Equal(new byte[] { 5 }, Game.Memory.Read(At(SCRATCH, 1)));
+        }
+
+        [Fact]
         public void ReadsValuesVectorsStructsAndAbsoluteAddresses()
         {
             var memory = Game.Memory;

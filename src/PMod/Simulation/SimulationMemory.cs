@@ -18,6 +18,7 @@ namespace PMod.Simulation
             var classId = this.GetType().ToString();
 
             eventBus.On(VOID_EVENT.GAME_PHYSICS_START, classId, 0, AfterPhysicsStart);
+            eventBus.On(VOID_EVENT.GAME_PHYSICS_STOP, classId, 0, AfterPhysicsStop);
         }
 
         private static EventBus eventBus = SingletonMonoBehaviour<EventBus>.Instance;
@@ -29,7 +30,8 @@ namespace PMod.Simulation
 
         /// <summary>
         /// The base address is looked up on every physics start. If the module is not found, it
-        /// keeps its previous value, which is zero until the first successful lookup.
+        /// keeps its previous value, which is zero from a physics stop until the next successful
+        /// lookup.
         /// </summary>
         private void AfterPhysicsStart()
         {
