@@ -28,6 +28,9 @@ namespace PMod.Tests
             notStarted.Write(At(SCRATCH, 1), new byte[] { 42 });
             Assert.Null(notStarted.Read(At(SCRATCH, 1)));
             Assert.NotEqual(42, Game.Memory.Read(At(SCRATCH, 1))[0]);
+            Assert.Equal(new Vector3(), notStarted.ReadVector(At(SCRATCH, 12)));
+            Assert.Equal("", notStarted.Print(At(SCRATCH, 4, SIMULATION_VALUE_TAG.INT)));
+            Assert.Equal("", notStarted.PrintStruct(0, new Dictionary<string, SimulationValue> { { "a", At(SCRATCH, 1) } })["a"]);
         }
 
         [Fact]

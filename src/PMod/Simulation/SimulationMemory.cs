@@ -78,11 +78,16 @@ namespace PMod.Simulation
 
         /// <summary>
         /// Decodes three 4-byte floats at offsets 0, 4 and 8, so the value must span at least 12
-        /// bytes.
+        /// bytes. It is the zero vector while no base address is known.
         /// </summary>
         public Vector3 ReadVector(SimulationValue value)
         {
             var bytes = Read(value);
+            if (bytes == null)
+            {
+                return new Vector3();
+            }
+
             var vector = new Vector3(BitConverter.ToSingle(bytes, 0), BitConverter.ToSingle(bytes, 4),
                 BitConverter.ToSingle(bytes, 8));
             return vector;
@@ -161,7 +166,8 @@ namespace PMod.Simulation
         }
 
         /// <summary>
-        /// The first 8 bytes of ptr are used as an absolute address, not a module offset.
+        /// The first 8 bytes of ptr are used as an absolute address, not a module offset. Returns
+        /// null if that memory cannot be read.
         /// </summary>
         public byte[] ReadAbsolute(byte[] ptr, int bytes)
         {
@@ -177,13 +183,20 @@ namespace PMod.Simulation
                 out bytesRead
             );
 
-            return buffer;
+            return res ? buffer : null;
         }
 
 
+        /// <summary>
+        /// Prints an empty string while no base address is known.
+        /// </summary>
         public string Print(SimulationValue value)
         {
             var bytes = Read(value);
+            if (bytes == null)
+            {
+                return string.Empty;
+            }
 
             switch (value.tag)
             {
