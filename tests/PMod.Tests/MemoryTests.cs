@@ -220,7 +220,7 @@ namespace PMod.Tests
             var origin = Game.AddProp(300, 0).transform.position;
             Game.Write(0x278BD8 + 0x30, Game.Floats(8, 16, 24, 0, -8, 0, 0, 0, 0, 0, 80, 0));
 
-            var lines = SingletonMonoBehaviour<PropMotionViewer>.Instance.ComputeWhateverThisIs();
+            var lines = SingletonMonoBehaviour<PropMotionViewer>.Instance.ComputeRandomRoam();
 
             Assert.Equal(new[] { origin, origin + new Vector3(1, 2, 3) }, lines[Color.red]);
             Assert.Equal(new[] { origin, origin + new Vector3(-1, 0, 0) }, lines[Color.blue]);

@@ -142,11 +142,11 @@ namespace PMod.Simulation
 
             // Each mission has an 8-byte absolute pointer to its path table. It is turned into a
             // module offset before reading.
-            byte[] pathAndaddress = simulationMemory.Read(new SimulationValue
+            byte[] pathTableAddress = simulationMemory.Read(new SimulationValue
             {
                 offset = 0x69CE0 + 0x8 * (int)mission, bytes = 0x8
             });
-            long pathTableOffset = simulationMemory.AbsoluteAddrToModuleOffset(System.BitConverter.ToInt64(pathAndaddress, 0));
+            long pathTableOffset = simulationMemory.AbsoluteAddrToModuleOffset(System.BitConverter.ToInt64(pathTableAddress, 0));
 
             // Path table entries are 0x10 bytes each.
             Dictionary<string, byte[]> pathFields = simulationMemory.ReadStruct(pathTableOffset + 0x10 * pathIndex, SimulationValues.PROP_MOTION_PATH_0x10_FIELDS);

@@ -53,7 +53,7 @@ namespace PMod.Simulation
         /// Draws three vectors read at fixed offsets, each from prop slot 300's position and scaled
         /// to 1/8.
         /// </summary>
-        public Dictionary<Color, List<Vector3>> ComputeWhateverThisIs()
+        public Dictionary<Color, List<Vector3>> ComputeRandomRoam()
         {
             List<Vector3> lineSegments = randomRoamVertexMap[Color.red];
             lineSegments.Clear();

@@ -222,7 +222,7 @@ namespace PMod.Simulation
             // The current area is captured before anything is restored, so the steps below know
             // which areas were entered after the save.
             var loadingStateAtArea = currentState.area;
-            var beforeLoadState = gWork.playArea;
+            var areaBeforeLoad = gWork.playArea;
 
             gameplay.SetPhysicsFreeze(true);
 
@@ -231,7 +231,7 @@ namespace PMod.Simulation
 
             // unload stage scenes based on the current known areas and desired areas
             // but don't reload them
-            for (var area = loadingStateAtArea + 1; area <= beforeLoadState; ++area)
+            for (var area = loadingStateAtArea + 1; area <= areaBeforeLoad; ++area)
             {
                 // Example: saved in area 1, now in area 3, so areas 2 and 3 are dropped. If the
                 // current area is not past the saved one, this loop does nothing.
@@ -274,7 +274,7 @@ namespace PMod.Simulation
                 // Example: saved in area 1, now in area 3. A prop whose value is 2 or 3 is shown
                 // again, while 1 or 4 is left alone.
                 var placeActiveButCurrentOff = propMonoDispOffArea > loadingStateAtArea
-                                               && propMonoDispOffArea <= beforeLoadState;
+                                               && propMonoDispOffArea <= areaBeforeLoad;
 
                 if (placeActiveButCurrentOff)
                 {
@@ -284,7 +284,7 @@ namespace PMod.Simulation
             }
 
             // after unloading areas, reset the stage object hit layers & events
-            if (loadingStateAtArea < beforeLoadState)
+            if (loadingStateAtArea < areaBeforeLoad)
             {
                 var globalManager = SingletonMonoBehaviour<GlobalManager>.Instance;
                 globalManager.SetActiveStageObject();

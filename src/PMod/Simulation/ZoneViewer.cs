@@ -145,14 +145,14 @@ namespace PMod.Simulation
         {
             int aabbCount = System.BitConverter.ToChar(monoData, areaOffset);
             // Offset of the AABB table, relative to areaOffset, plus 8.
-            int transOffset = System.BitConverter.ToInt32(monoData, areaOffset + 4) + 8;
+            int aabbTableOffset = System.BitConverter.ToInt32(monoData, areaOffset + 4) + 8;
 
             CollisionGroup[] collisionGroups = new CollisionGroup[aabbCount];
             for (int i = 0; i < aabbCount; i++)
             {
                 collisionGroups[i] = new CollisionGroup();
                 // Each AABB is 24 bytes: six floats, min then max.
-                int aabbOffset = areaOffset + transOffset + i * 24;
+                int aabbOffset = areaOffset + aabbTableOffset + i * 24;
                 collisionGroups[i].aabb = ParseAABB(monoData, aabbOffset);
 
                 // Triangle data for group i starts at the 32-bit entry i of a table at
