@@ -303,8 +303,7 @@ namespace PMod.Simulation
 
         private byte[] ReadDataSegment()
         {
-            var data = simulationMemory.Read(DATA_SEGMENT);
-            return data;
+            return simulationMemory.Read(DATA_SEGMENT);
         }
 
 

@@ -88,9 +88,8 @@ namespace PMod.Simulation
                 return new Vector3();
             }
 
-            var vector = new Vector3(BitConverter.ToSingle(bytes, 0), BitConverter.ToSingle(bytes, 4),
+            return new Vector3(BitConverter.ToSingle(bytes, 0), BitConverter.ToSingle(bytes, 4),
                 BitConverter.ToSingle(bytes, 8));
-            return vector;
         }
 
         /// <summary>
@@ -100,7 +99,6 @@ namespace PMod.Simulation
         public Dictionary<string, byte[]> ReadStruct(long structOffset,
             Dictionary<string, SimulationValue> structFields)
         {
-            var fieldNames = structFields.Keys;
             var structFieldValues = new Dictionary<string, byte[]>();
 
             foreach (var field in structFields)
@@ -114,7 +112,6 @@ namespace PMod.Simulation
         public Dictionary<string, string> PrintStruct(long structOffset,
             Dictionary<string, SimulationValue> structFields)
         {
-            var fieldNames = structFields.Keys;
             var structFieldValues = new Dictionary<string, string>();
 
             foreach (var field in structFields)
@@ -206,17 +203,13 @@ namespace PMod.Simulation
                     {
                         case 1:
                             // A single byte prints unsigned, from 0 to 255.
-                            var valueByte = Convert.ToInt32(bytes[0]);
-                            return valueByte.ToString();
+                            return bytes[0].ToString();
                         case 2:
-                            var validValueInt16 = BitConverter.ToInt16(bytes, 0);
-                            return validValueInt16.ToString();
+                            return BitConverter.ToInt16(bytes, 0).ToString();
                         case 4:
-                            var validValueInt32 = BitConverter.ToInt32(bytes, 0);
-                            return validValueInt32.ToString();
+                            return BitConverter.ToInt32(bytes, 0).ToString();
                         default:
-                            var validValueInt64 = BitConverter.ToInt64(bytes, 0);
-                            return validValueInt64.ToString();
+                            return BitConverter.ToInt64(bytes, 0).ToString();
                     }
 
                 default:
@@ -228,13 +221,11 @@ namespace PMod.Simulation
                     // A 4-byte value is decoded as a float, and any other size as a double.
                     if (value.bytes == 4)
                     {
-                        var valueFloat = BitConverter.ToSingle(bytes, 0);
-                        return valueFloat.ToString();
+                        return BitConverter.ToSingle(bytes, 0).ToString();
                     }
                     else
                     {
-                        var valueDouble = BitConverter.ToDouble(bytes, 0);
-                        return valueDouble.ToString();
+                        return BitConverter.ToDouble(bytes, 0).ToString();
                     }
                 }
             }
@@ -247,7 +238,7 @@ namespace PMod.Simulation
             // Example: base 0x10000000 plus offset 0x7A000 reads at 0x1007A000.
             var addr = new IntPtr(baseAddress.ToInt64() + offset);
 
-            var res = ReadProcessMemory(
+            ReadProcessMemory(
                 Process.GetCurrentProcess().Handle,
                 addr,
                 buffer,
@@ -264,7 +255,7 @@ namespace PMod.Simulation
             var addr = new IntPtr(baseAddress.ToInt64() + offset);
 
             // The size passed is the value's size, not data.Length.
-            var result = WriteProcessMemory(
+            WriteProcessMemory(
                 Process.GetCurrentProcess().Handle,
                 addr,
                 data,

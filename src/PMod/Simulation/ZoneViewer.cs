@@ -109,13 +109,12 @@ namespace PMod.Simulation
 
         public Vector4 ParseVec4(byte[] monoData, int vec4Offset)
         {
-            Vector4 vertex = new Vector4(
+            return new Vector4(
                 System.BitConverter.ToSingle(monoData, vec4Offset) / SIM_TO_UNITY_COORD_FACTOR,
                 System.BitConverter.ToSingle(monoData, vec4Offset + 4) / SIM_TO_UNITY_COORD_FACTOR,
                 System.BitConverter.ToSingle(monoData, vec4Offset + 8) / SIM_TO_UNITY_COORD_FACTOR,
                 System.BitConverter.ToSingle(monoData, vec4Offset + 12) / SIM_TO_UNITY_COORD_FACTOR
             );
-            return vertex;
         }
 
         public TriangleGroup ParseTriangleGroup(byte[] monoData, int triangleGroupOffset)
