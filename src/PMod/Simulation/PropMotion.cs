@@ -180,12 +180,12 @@ namespace PMod.Simulation
                         };
                     }
 
-                    // Same -100 scaling as ZoneViewer, and then Y is raised 0.005. For example,
-                    // -250 becomes 2.505.
+                    // Same scaling as ZoneViewer, and then Y is raised 0.005. For example, -250
+                    // becomes 2.505.
                     pathPoints.Add(new Vector3(
-                        System.BitConverter.ToSingle(pathPointsStructures, i * 16) / -100,
-                        System.BitConverter.ToSingle(pathPointsStructures, i * 16 + 0x4) / -100 + 0.005f,
-                        System.BitConverter.ToSingle(pathPointsStructures, i * 16 + 0x8) / -100
+                        System.BitConverter.ToSingle(pathPointsStructures, i * 16) / ZoneViewer.SIM_TO_UNITY_COORD_FACTOR,
+                        System.BitConverter.ToSingle(pathPointsStructures, i * 16 + 0x4) / ZoneViewer.SIM_TO_UNITY_COORD_FACTOR + 0.005f,
+                        System.BitConverter.ToSingle(pathPointsStructures, i * 16 + 0x8) / ZoneViewer.SIM_TO_UNITY_COORD_FACTOR
                     ));
                 }
                 // The next chunk starts right after the 100 records just scanned.

@@ -16,7 +16,7 @@ namespace PMod.Simulation
         /// Simulation values are divided by this, which scales by 1/100 and flips the sign on every
         /// axis. For example, 250 becomes -2.5.
         /// </summary>
-        const int SIM_TO_UNITY_COORD_FACTOR = -100;
+        internal const int SIM_TO_UNITY_COORD_FACTOR = -100;
 
         public struct ZoneParser
         {
